@@ -1,0 +1,35 @@
+using System;
+using SpaceClaim.Api.V14;
+using DrawingExportAddin.Resources;
+
+
+namespace DrawingExportAddin
+{
+    public class DPLastPrinted : DocumentProperty
+    {
+        public DPLastPrinted()
+        {
+            name = DocumentProperties.LastPrinted;
+        }
+
+
+        internal override string ReturnValue(DrawingSheet _drawingSheet)
+        {
+            DateTime lastPrintedValueAsDateTimeFormat;
+            string lastPrintedValueInString;
+
+            // LastPrinted is nullable. A document that was never printed gives an empty string, so
+            // this part of the name is empty.
+            if (_drawingSheet.Document.CoreProperties.LastPrinted.HasValue)
+            {
+                lastPrintedValueAsDateTimeFormat = _drawingSheet.Document.CoreProperties.LastPrinted.Value;
+                // This uses the same helper as DPDateToday, so both date parts follow one format.
+                lastPrintedValueInString = GetDataTimeStringWithDelimiter(lastPrintedValueAsDateTimeFormat);
+
+                return lastPrintedValueInString;
+            }
+            else
+                return "";      
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using SpaceClaim.Api.V14;
+
+using Resource = DrawingExportAddin.Resources.DocumentProperties;
+
+
+namespace DrawingExportAddin
+{
+    public class DPVersion : DocumentProperty
+    {
+        public DPVersion()
+        {
+            name = Resource.Version;
+        }
+
+        /// <summary>
+        /// File-name part taken from the owning document's core properties, not the sheet.
+        /// </summary>
+        internal override string ReturnValue(DrawingSheet _drawingSheet)
+        {
+            return _drawingSheet.Document.CoreProperties.Version;
+        }
+    }
+}

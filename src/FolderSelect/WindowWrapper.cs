@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace FolderSelect
+{
+    /// <summary>
+    /// Lets a raw window handle act as the owner of a WinForms dialog.
+    /// </summary>
+    public class WindowWrapper : IWin32Window
+    {
+        private IntPtr _hwnd;
+        public WindowWrapper(IntPtr handle)
+        {
+            _hwnd = handle;
+        }
+
+        public IntPtr Handle
+        {
+            get { return _hwnd; }
+        }
+    }
+}
