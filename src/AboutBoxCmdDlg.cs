@@ -68,7 +68,7 @@ namespace DrawingExportAddin
 
             // This must be loaded before the file name branch and before
             // PopulateCustomFileNamesComboBoxes, which both read it.
-            documentPropertiesSettings = DocumentProperties.DocumentPropertiesSettings;
+            documentPropertiesSettings = CopyOfSettings(DocumentProperties.DocumentPropertiesSettings);
 
             if (DrawingExportGlobalClass.FileNameMainPart)
             {
@@ -131,6 +131,24 @@ namespace DrawingExportAddin
 
             // The licence check runs last and only affects the status label and the Buy link.
             CheckLicenseStatus();
+        }
+
+        /// <summary>
+        /// The dialog works on a copy of the settings, so that Cancel keeps nothing of its changes.
+        /// </summary>
+        private static DocumentPropertiesSettings CopyOfSettings(DocumentPropertiesSettings _settings)
+        {
+            DocumentPropertiesSettings copy = new DocumentPropertiesSettings();
+            copy.FileNameDelimiter = _settings.FileNameDelimiter;
+            copy.DateType = _settings.DateType;
+            copy.DateDelimiter = _settings.DateDelimiter;
+            if (_settings.Properties != null)
+            {
+                copy.Properties = new XList<DocumentProperty>();
+                foreach (DocumentProperty property in _settings.Properties)
+                    copy.Properties.Add(property);
+            }
+            return copy;
         }
 
         /// <summary>
@@ -1160,6 +1178,7 @@ namespace DrawingExportAddin
             this.listBoxCustomFileNameSelectedItems.Size = new System.Drawing.Size(154, 160);
             this.listBoxCustomFileNameSelectedItems.TabIndex = 48;
             this.toolTip1.SetToolTip(this.listBoxCustomFileNameSelectedItems, "Selected Document Properties");
+            this.listBoxCustomFileNameSelectedItems.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.listBoxCustomFileNameSelectedItems_Format);
             // 
             // tabControl1
             // 
@@ -1476,6 +1495,7 @@ namespace DrawingExportAddin
             this.cmbDateSeparator.Size = new System.Drawing.Size(80, 21);
             this.cmbDateSeparator.TabIndex = 2;
             this.toolTip1.SetToolTip(this.cmbDateSeparator, "Date Separator/ Delimiter");
+            this.cmbDateSeparator.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.cmbDateSeparator_Format);
             // 
             // label8
             // 
@@ -1507,6 +1527,7 @@ namespace DrawingExportAddin
             this.cmbPathSeparator.Size = new System.Drawing.Size(80, 21);
             this.cmbPathSeparator.TabIndex = 0;
             this.toolTip1.SetToolTip(this.cmbPathSeparator, "File Name Separator/Delimiter");
+            this.cmbPathSeparator.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.cmbPathSeparator_Format);
             // 
             // cmdCustomFileNameFormatSave
             // 

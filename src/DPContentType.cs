@@ -9,7 +9,7 @@ namespace DrawingExportAddin
     {
         public DPContentType()
         {
-            name = DocumentProperties.ContentType; 
+            name = Resources.DocumentProperties.ContentType; 
         }
 
         internal override string ReturnValue(DrawingSheet _drawingSheet)

@@ -10,7 +10,7 @@ namespace DrawingExportAddin
     {
         public DPCreator()
         {
-            name = DocumentProperties.Creator;
+            name = Resources.DocumentProperties.Creator;
         }
 
         internal override string ReturnValue(DrawingSheet _drawingSheet)

@@ -7,7 +7,7 @@ namespace DrawingExportAddin
     {
         public DPDateToday()
         {
-            name = DocumentProperties.DateToday;
+            name = Resources.DocumentProperties.DateToday;
         }
 
         internal override string ReturnValue(DrawingSheet _drawingSheet)

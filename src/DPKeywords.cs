@@ -10,7 +10,7 @@ namespace DrawingExportAddin
     {
         public DPKeywords()
         {
-            name = DocumentProperties.Keywords;
+            name = Resources.DocumentProperties.Keywords;
         }
 
         internal override string ReturnValue(DrawingSheet _drawingSheet)

@@ -9,7 +9,7 @@ namespace DrawingExportAddin
     {
         public DPLastPrinted()
         {
-            name = DocumentProperties.LastPrinted;
+            name = Resources.DocumentProperties.LastPrinted;
         }
 
 

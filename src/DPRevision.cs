@@ -9,7 +9,7 @@ namespace DrawingExportAddin
     {
         public DPRevision()
         {
-            name = DocumentProperties.Revision;
+            name = Resources.DocumentProperties.Revision;
         }
 
         internal override string ReturnValue(DrawingSheet _drawingSheet)

@@ -77,6 +77,7 @@ namespace DrawingExportAddin
             allPropertiesList.Add(new DPRevision());
             allPropertiesList.Add(new DPSubject());
             allPropertiesList.Add(new DPTitle());
+            allPropertiesList.Add(new DPVersion());
 
             // Culture-sensitive compare by DisplayName, so the list is alphabetical whatever the
             // insertion order.

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SpaceClaim.Api.V14;
-using SpaceClaim.Api.V14.Commands;
 using DrawingExportAddin.Resources;
-using DrawingExportAddin.Support;
-using DrawingExportAddin.Dialog;
 
 namespace DrawingExportAddin
 {
@@ -109,6 +106,26 @@ namespace DrawingExportAddin
                 // Just return as string
                 return customProperty.Value.ToString();
             }
+        }
+    }
+
+    /// <summary>
+    /// A fixed piece of text in the file name; the text is its name.
+    /// </summary>
+    public class DPCustomString : DocumentProperty
+    {
+        public DPCustomString()
+        {
+        }
+
+        public DPCustomString(string _text)
+        {
+            this.name = _text;
+        }
+
+        internal override string ReturnValue(DrawingSheet _drawingSheet)
+        {
+            return name;
         }
     }
 }

@@ -6,7 +6,6 @@ using Microsoft.Win32;
 
 using SpaceClaim.Api.V14;
 using SpaceClaim.Api.V14.Extensibility;
-using SpaceClaim.Api.V14.Geometry;
 
 using Rhino.Licensing;
 

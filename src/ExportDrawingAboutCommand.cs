@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using System.Threading;
 
 using SpaceClaim.Api.V14;
 using SpaceClaim.Api.V14.Extensibility;

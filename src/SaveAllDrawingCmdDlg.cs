@@ -7,7 +7,6 @@ using System.IO;
 using SpaceClaim.Api.V14;
 using SpaceClaim.Api.V14.Extensibility;
 using DrawingExportAddin.Resources;
-using DrawingExportAddin.Support;
 
 namespace DrawingExportAddin
 {

@@ -16,7 +16,7 @@ namespace DrawingExportAddin.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://addin-vendor.example/PDFExportEvaluation/Evaluation.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8731/PDFExportEvaluation/Evaluation.asmx")]
         public string DrawingExportAddin_Eval_Evaluation {
             get {
                 return ((string)(this["DrawingExportAddin_Eval_Evaluation"]));

@@ -5,11 +5,11 @@ using Resource = DrawingExportAddin.Resources.DocumentProperties;
 
 namespace DrawingExportAddin
 {
-    public class DPContentType : DocumentProperty
+    public class DPIdentifier : DocumentProperty
     {
-        public DPContentType()
+        public DPIdentifier()
         {
-            name = Resource.ContentType;
+            name = Resource.Identifier;
         }
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace DrawingExportAddin
         /// </summary>
         internal override string ReturnValue(DrawingSheet _drawingSheet)
         {
-            return _drawingSheet.Document.CoreProperties.ContentType;
+            return _drawingSheet.Document.CoreProperties.Identifier;
         }
     }
 }
