@@ -1,3 +1,4 @@
+using System.Linq;
 using SpaceClaim.Api.V14;
 using Xunit;
 
@@ -10,6 +11,11 @@ namespace DrawingExportAddin.Tests
         {
             DrawingSheet sheet;
             NewDocument("Bracket", out sheet);
+
+            Assert.Equal(16, DocumentProperties.AllPropertiesList.Count);
+            Assert.Contains("Identifier", DocumentProperties.AllPropertiesList.Select(p => p.DisplayName));
+            Assert.Contains("Version", DocumentProperties.AllPropertiesList.Select(p => p.DisplayName));
+            Assert.Equal(new[] { "Date", "Drawing Sheet Name", "Main Part File Name", "Main Part Name" }, DocumentProperties.MiscProperties.Select(p => p.DisplayName));
 
             ComboBoxState types = (ComboBoxState)Command.GetCommand("ExportDrawingExportTypeList").ControlState;
             Assert.Equal(new[] { "DWG", "DXF", "PDF", "BMP", "GIF", "PNG", "JPEG", "TIFF" }, types.Items);
