@@ -233,11 +233,11 @@ namespace DrawingExportAddin
                         backgroundColor = Color.White; // Define normal row color
 
                 }
-                g.FillRectangle(new SolidBrush(backgroundColor), e.Bounds);
+                using (SolidBrush backgroundBrush = new SolidBrush(backgroundColor)) g.FillRectangle(backgroundBrush, e.Bounds);
 
                 g.DrawString(listBoxCustomFileNameSelectedItems.Items[e.Index].ToString(),
                     e.Font, // Get the font for the item.
-                    new SolidBrush(Color.Black), // Get the color of the brush to use to draw the text.
+                    Brushes.Black, // Get the color of the brush to use to draw the text.
                     e.Bounds, StringFormat.GenericDefault); // Specify the formatting to use.
             }
             e.DrawFocusRectangle(); // Draw a rectangle around the item that has the focus.
@@ -627,9 +627,10 @@ namespace DrawingExportAddin
                 // in a DTD or any external resource while it is read.
                 readerSettings.DtdProcessing = DtdProcessing.Prohibit;
                 readerSettings.XmlResolver = null;
-                object obj = serializer.Deserialize(XmlReader.Create(reader, readerSettings));
+                object obj;
+                try { obj = serializer.Deserialize(XmlReader.Create(reader, readerSettings)); }
+                finally { reader.Close(); }
                 documentPropertiesSettings = (DocumentPropertiesSettings)obj;
-                reader.Close();
                 UpdateCustomFileNameListBox();
                 // Repopulating reapplies the combo selections from FileNameMainPart. When that
                 // global flag is still true it picks index 0. The loaded values are therefore set
@@ -781,10 +782,10 @@ namespace DrawingExportAddin
 
         private void cmdCustomFileRemoveItem_Click(object sender, EventArgs e)
         {
-            // With nothing selected, the item is null. Any exception from Remove is swallowed and
-            // the list is redrawn unchanged.
-            DocumentProperty item = (DocumentProperty)listBoxCustomFileNameSelectedItems.SelectedItem;
-            try { documentPropertiesSettings.Properties.Remove(item); }
+            // The selected position is removed, not the first equal item. With nothing selected,
+            // the index is -1; the exception from RemoveAt is swallowed and the list is redrawn
+            // unchanged.
+            try { documentPropertiesSettings.Properties.RemoveAt(listBoxCustomFileNameSelectedItems.SelectedIndex); }
             catch { }
             UpdateCustomFileNameListBox();
         }
@@ -810,8 +811,8 @@ namespace DrawingExportAddin
             // 0 gives [B, A, C].
             DocumentProperty item = (DocumentProperty)listBoxCustomFileNameSelectedItems.SelectedItem;
 
-            // Removing removable element
-            documentPropertiesSettings.Properties.Remove(item);
+            // Removing removable element at its own position, not the first equal item
+            documentPropertiesSettings.Properties.RemoveAt(listBoxCustomFileNameSelectedItems.SelectedIndex);
             // Insert it in new position
             documentPropertiesSettings.Properties.Insert(newIndex, item);
 

@@ -114,12 +114,12 @@ namespace DrawingExportAddin
 
         /// <summary>
         /// Joins the selected values in list order with the delimiter between them and adds no
-        /// extension; e.g. Title "Bracket" and Revision "B" with Dash give "Bracket-B". An empty
-        /// selection returns "dummy", and a null value adds nothing but keeps its delimiter.
+        /// extension; e.g. Title "Bracket" and Revision "B" with Dash give "Bracket-B". An absent or
+        /// empty selection returns "dummy", and a null value adds nothing but keeps its delimiter.
         /// </summary>
         internal static string GetCustomFileName(DrawingSheet _drawingSheet)
         {
-            if (documentPropertiesSettings.Properties.Count == 0)
+            if (documentPropertiesSettings.Properties == null || documentPropertiesSettings.Properties.Count == 0)
                 return "dummy";
 
             string fileName = "";

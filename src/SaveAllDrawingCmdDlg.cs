@@ -117,11 +117,13 @@ namespace DrawingExportAddin
                         string outputFilePath = GetFilePathAndName(drawingSheet);
                         if (File.Exists(outputFilePath))
                         {
-                            // An output file held open elsewhere stops the whole batch here, not
-                            // only this sheet.
+                            // An output file held open elsewhere is reported, and only this sheet is
+                            // skipped.
                             if (FileInUse(outputFilePath))
                             {
-                                return;
+                                MessageBox.Show("A file with same name is already in use", "Drawing Export Addin: GALRONEX", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                counter++;
+                                continue;
                             }
                         }
 
@@ -246,7 +248,7 @@ namespace DrawingExportAddin
 
         /// <summary>
         /// The file is opened and closed at once. Only an IOException with the sharing-violation
-        /// text counts as in use. Any other IOException is rethrown.
+        /// error code counts as in use. Any other IOException is rethrown.
         /// </summary>
         private bool FileInUse(string _path)
         {
@@ -257,8 +259,7 @@ namespace DrawingExportAddin
             }
             catch (IOException e)
             {
-                string message = e.Message.ToString();
-                if (message.Contains("The process cannot access the file"))
+                if ((e.HResult & 0xFFFF) == 32 || (e.HResult & 0xFFFF) == 33) // sharing or lock violation, in any language
                     return true; // In use
 
                 // Unrelated issue

@@ -129,8 +129,7 @@ namespace DrawingExportAddin
             }
             catch (IOException e)
             {
-                string message = e.Message.ToString();
-                if (message.Contains("The process cannot access the file"))
+                if ((e.HResult & 0xFFFF) == 32 || (e.HResult & 0xFFFF) == 33) // sharing or lock violation, in any language
                     return true; // In use
 
                 // Unrelated issue

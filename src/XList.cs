@@ -39,6 +39,9 @@ namespace DrawingExportAddin
             reader.MoveToContent();
 
             List<T> list = Deserialize<List<T>>(reader, GetExtraTypesInAssembly(typeof(T)));
+            // The wrapper's end tag is consumed too, so the enclosing reader goes on after it. A
+            // list read by Open has no wrapper and ends the file.
+            if (reader.MoveToContent() == XmlNodeType.EndElement) reader.ReadEndElement();
 
             // Items are appended, not replaced, so loading into a non-empty list keeps the
             // existing items.
@@ -50,8 +53,8 @@ namespace DrawingExportAddin
             var settings = new XmlWriterSettings();
             settings.OmitXmlDeclaration = true;
             var writer = XmlWriter.Create(filePath, settings);
-            this.WriteXml(writer);
-            writer.Close();
+            try { this.WriteXml(writer); }
+            finally { writer.Close(); }
         }
 
         public void Open(string filePath)
@@ -60,9 +63,8 @@ namespace DrawingExportAddin
             var reader = new XmlTextReader(file); // Needed for Unicode characters
             // External entities and DTDs referenced by the file are not resolved.
             reader.XmlResolver = null;
-            this.ReadXml(reader);
-            reader.Close();
-            file.Close();
+            try { this.ReadXml(reader); }
+            finally { reader.Close(); file.Close(); }
         }
 
         public static void Serialize<T> (T obj, System.Xml.XmlWriter writer, Type[] extraTypes)

@@ -82,8 +82,7 @@ namespace DrawingExportAddin.Tests
             string target = Path.Combine(folder, "Bracket.dwg");
             using (FileStream inUse = new FileStream(target, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
             {
-                // Under Mono the in-use check sees another message text and shows the exception.
-                Assert.Single(Execute(SaveDrawing));
+                Assert.Equal(new[] { "A file with same name is already in use" }, Execute(SaveDrawing));
             }
             Assert.Equal(0, new FileInfo(target).Length);
         }

@@ -84,8 +84,9 @@ namespace DrawingExportAddin.Tests
         }
 
         [Fact]
-        public void AnEmptyPatternGivesDummy()
+        public void AnAbsentOrEmptyPatternGivesDummy()
         {
+            Assert.Equal("dummy", DocumentProperties.GetCustomFileName(sheet));
             DocumentProperties.GetProperties();
 
             Assert.Equal("dummy", DocumentProperties.GetCustomFileName(sheet));

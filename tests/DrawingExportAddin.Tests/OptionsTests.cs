@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using SpaceClaim.Api.V14;
 using Xunit;
 
@@ -119,6 +121,21 @@ namespace DrawingExportAddin.Tests
             Assert.Equal(DateType.ddmmyyyy, DocumentProperties.DocumentPropertiesSettings.DateType);
             Assert.Equal(new[] { typeof(DPVersion), typeof(DPCustomProperty), typeof(DPCustomString) },
                 DocumentProperties.DocumentPropertiesSettings.Properties.Select(p => p.GetType()));
+        }
+
+        [Fact]
+        public void SavedSettingsFollowedByOthersAreAllReadBack()
+        {
+            List<DocumentPropertiesSettings> saved = new List<DocumentPropertiesSettings> { new DocumentPropertiesSettings(), new DocumentPropertiesSettings() };
+            saved[0].Properties = new XList<DocumentProperty> { new DPTitle() };
+            saved[1].Properties = new XList<DocumentProperty> { new DPCustomString("final") };
+            XmlSerializer serializer = new XmlSerializer(typeof(List<DocumentPropertiesSettings>));
+            StringWriter writer = new StringWriter();
+            serializer.Serialize(writer, saved);
+
+            List<DocumentPropertiesSettings> loaded = (List<DocumentPropertiesSettings>)serializer.Deserialize(new StringReader(writer.ToString()));
+
+            Assert.Equal(new[] { typeof(DPTitle), typeof(DPCustomString) }, loaded.Select(settings => settings.Properties.Single().GetType()));
         }
 
         [Fact]

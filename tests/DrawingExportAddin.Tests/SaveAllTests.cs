@@ -53,6 +53,28 @@ namespace DrawingExportAddin.Tests
         }
 
         [Fact]
+        public void ASheetWhoseFileIsInUseGetsAMessageAndTheOthersAreExported()
+        {
+            DrawingSheet sheet, boltSheet;
+            Document bracket = NewDocument("Bracket", out sheet);
+            new Component(bracket.MainPart, NewDocument("Bolt", out boltSheet).MainPart);
+            Window.Create(sheet);
+            List<string> shown;
+            using (new FileStream(Path.Combine(folder, "Bracket.dwg"), FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                shown = Execute(SaveAllDrawing, form =>
+                {
+                    if (form is SaveAllDrawingCmdDlg)
+                        return false;
+                    form.Close();
+                    return true;
+                });
+
+            Assert.Contains("A file with same name is already in use", shown);
+            Assert.Equal(new[] { "Bolt.dwg", "Bracket.dwg" }, ExportedFiles());
+            Assert.Equal(0, new FileInfo(Path.Combine(folder, "Bracket.dwg")).Length);
+        }
+
+        [Fact]
         public void CancelStopsAfterTheCurrentSheet()
         {
             DrawingSheet sheet;
