@@ -22,7 +22,7 @@ namespace DrawingExportAddin
                 System.DateTime dt = (System.DateTime)_drawingSheet.Document.CoreProperties.Created;
 
                 // Same helper as DPDateToday, so both dates format alike.
-                string fileNameSnippet = GetDataTimeStringWithDelimiter(dt);
+                string fileNameSnippet = GetDateTimeStringWithDelimiter(dt);
 
                 return fileNameSnippet;
             }

@@ -17,7 +17,7 @@ namespace DrawingExportAddin
             DateTime thisDateToday = DateTime.Today; 
             string thisDateTodayInString;
 
-            thisDateTodayInString = GetDataTimeStringWithDelimiter(thisDateToday);
+            thisDateTodayInString = GetDateTimeStringWithDelimiter(thisDateToday);
 
             return thisDateTodayInString;
         } 

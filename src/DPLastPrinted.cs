@@ -24,7 +24,7 @@ namespace DrawingExportAddin
             {
                 lastPrintedValueAsDateTimeFormat = _drawingSheet.Document.CoreProperties.LastPrinted.Value;
                 // This uses the same helper as DPDateToday, so both date parts follow one format.
-                lastPrintedValueInString = GetDataTimeStringWithDelimiter(lastPrintedValueAsDateTimeFormat);
+                lastPrintedValueInString = GetDateTimeStringWithDelimiter(lastPrintedValueAsDateTimeFormat);
 
                 return lastPrintedValueInString;
             }

@@ -19,7 +19,7 @@ namespace DrawingExportAddin
             {
                 // This reads the sheet's own document, not the active window's.
                 System.DateTime dt = (System.DateTime)_drawingSheet.Document.CoreProperties.Modified;
-                string value = GetDataTimeStringWithDelimiter(dt);
+                string value = GetDateTimeStringWithDelimiter(dt);
 
                 return value;
             }

@@ -26,7 +26,7 @@ namespace DrawingExportAddin
         }
 
         // Helper function
-        protected string GetDataTimeStringWithDelimiter(DateTime _dateTime)
+        protected string GetDateTimeStringWithDelimiter(DateTime _dateTime)
         {
             string delim = DocumentProperties.GetDateDelimiter();
             string dateFormat = "";
@@ -97,7 +97,7 @@ namespace DrawingExportAddin
                 // A value that is not a DateTime makes this cast throw, and the catch returns the
                 // value's own text instead.
                 DateTime dateTime = (DateTime)customProperty.Value;
-                string value = base.GetDataTimeStringWithDelimiter(dateTime);
+                string value = base.GetDateTimeStringWithDelimiter(dateTime);
 
                 return value;
             }
