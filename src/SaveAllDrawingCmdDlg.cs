@@ -15,7 +15,7 @@ namespace DrawingExportAddin
         // Member variables
         private Document document;
         private string directoryPath;
-        private System.ComponentModel.BackgroundWorker m_simulationBackgroundWorker;
+        private System.ComponentModel.BackgroundWorker exportBackgroundWorker;
         private int drawingSheetsCount;
         private WindowExportFormat exportFormat;
         private string fileExtension;
@@ -44,18 +44,18 @@ namespace DrawingExportAddin
             }
             fileExtension = DrawingExportGlobalClass.GetExportFileExtension();
 
-            InitializeSimulationBackgroundWorker();
+            InitializeExportBackgroundWorker();
             StartExport();
         }
 
-        private void InitializeSimulationBackgroundWorker()
+        private void InitializeExportBackgroundWorker()
         {
-            m_simulationBackgroundWorker = new System.ComponentModel.BackgroundWorker();
-            m_simulationBackgroundWorker.WorkerReportsProgress = true;
-            m_simulationBackgroundWorker.WorkerSupportsCancellation = true;
-            m_simulationBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(simulationBackgroundWorker_DoWork);
-            m_simulationBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(simulationBackgroundWorker_RunWorkerCompleted);
-            m_simulationBackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(simulationBackgroundWorker_ProgressChanged);
+            exportBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+            exportBackgroundWorker.WorkerReportsProgress = true;
+            exportBackgroundWorker.WorkerSupportsCancellation = true;
+            exportBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(exportBackgroundWorker_DoWork);
+            exportBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(exportBackgroundWorker_RunWorkerCompleted);
+            exportBackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(exportBackgroundWorker_ProgressChanged);
         }
 
         internal void StartExport()
@@ -64,10 +64,10 @@ namespace DrawingExportAddin
             document = Window.ActiveWindow.Document;
 
             // The document is captured before the worker starts. DoWork reads it from this field.
-            m_simulationBackgroundWorker.RunWorkerAsync();
+            exportBackgroundWorker.RunWorkerAsync();
         }
 
-        private void simulationBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void exportBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -99,7 +99,7 @@ namespace DrawingExportAddin
                 
                 // Cancellation is checked once per sheet, so a sheet already being exported
                 // finishes first.
-                while (iterate && !m_simulationBackgroundWorker.CancellationPending)
+                while (iterate && !exportBackgroundWorker.CancellationPending)
                 {
                     // Leave loop if all drawings have been processed
                     if (counter == drawingSheetsCount)
@@ -141,11 +141,11 @@ namespace DrawingExportAddin
                     counter++;
                     // The first argument is a count, not a percentage. The handler uses only
                     // UserState.
-                    m_simulationBackgroundWorker.ReportProgress(drawingSheetsProcessed, drawingSheetsProcessed);
+                    exportBackgroundWorker.ReportProgress(drawingSheetsProcessed, drawingSheetsProcessed);
                     Thread.Sleep(1000);
                 }
 
-                if (m_simulationBackgroundWorker.CancellationPending)
+                if (exportBackgroundWorker.CancellationPending)
                 {
                     e.Cancel = true;
                 }
@@ -178,12 +178,12 @@ namespace DrawingExportAddin
             }
         }
 
-        private void simulationBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void exportBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             try
             {
                 // Reports that arrive after a cancel request leave the label unchanged.
-                if (m_simulationBackgroundWorker.CancellationPending.Equals(false))
+                if (exportBackgroundWorker.CancellationPending.Equals(false))
                 {
                     string progress = (e.UserState.ToString());
                     if (progress != "")
@@ -195,7 +195,7 @@ namespace DrawingExportAddin
             catch { }
         }
 
-        private void simulationBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void exportBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -272,7 +272,7 @@ namespace DrawingExportAddin
             try
             {
                 // CancelAsync only sets a flag, and the worker stops at its next per-sheet check.
-                m_simulationBackgroundWorker.CancelAsync();
+                exportBackgroundWorker.CancelAsync();
             }
             catch { }
             Thread.Sleep(2000);
