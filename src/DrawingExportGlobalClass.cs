@@ -78,7 +78,7 @@ namespace DrawingExportAddin
         /// Precondition: a window is active. Returns an empty string when the document has no
         /// stored export folder.
         /// </summary>
-        internal static string GetPDFExportPathOfActiveDocument()
+        internal static string GetDrawingExportPathOfActiveDocument()
         {
             Document document = Window.ActiveWindow.Document;
             if ((document.CustomProperties).ContainsKey("DrawingExportDirectoryPath"))

@@ -90,7 +90,7 @@ namespace DrawingExportAddin
                         directoryPath = Path.GetDirectoryName(document.Path);
                         break;
                     case FilePathDirectory.ActiveDocumentCustom:
-                        directoryPath = DrawingExportGlobalClass.GetPDFExportPathOfActiveDocument();
+                        directoryPath = DrawingExportGlobalClass.GetDrawingExportPathOfActiveDocument();
                         break;
                     case FilePathDirectory.Other:
                         directoryPath = DrawingExportGlobalClass.CustomPath;

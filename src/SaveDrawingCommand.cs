@@ -158,7 +158,7 @@ namespace DrawingExportAddin
                     dirPath = Path.GetDirectoryName(document.Path);
                     break;
                 case FilePathDirectory.ActiveDocumentCustom:
-                    dirPath = DrawingExportGlobalClass.GetPDFExportPathOfActiveDocument();
+                    dirPath = DrawingExportGlobalClass.GetDrawingExportPathOfActiveDocument();
                     break;
                 case FilePathDirectory.Other:
                     dirPath = DrawingExportGlobalClass.CustomPath;
