@@ -30,10 +30,10 @@ namespace DrawingExportAddin
                 if (mainPart != null)
                 {
                   // get the setting of the document
-                    bool bTmp = mainPart.Document.MainPartDisplaysFileName;
+                    bool displaysFileName = mainPart.Document.MainPartDisplaysFileName;
                     
                   // if it was false, set it true, dump the text and reset
-                    if (bTmp == true)
+                    if (displaysFileName == true)
                         mainPartFileName = mainPart.DisplayName;    
                     else
                     {
