@@ -67,16 +67,16 @@ namespace DrawingExportAddin
             finally { reader.Close(); file.Close(); }
         }
 
-        public static void Serialize<T> (T obj, System.Xml.XmlWriter writer, Type[] extraTypes)
+        public static void Serialize<TValue> (TValue obj, System.Xml.XmlWriter writer, Type[] extraTypes)
         { 
-            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(T), extraTypes);
+            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(TValue), extraTypes);
             serializer.Serialize(writer,obj);
         }
 
-        public static T Deserialize <T> (System.Xml.XmlReader reader, Type[] extraTypes) 
+        public static TValue Deserialize <TValue> (System.Xml.XmlReader reader, Type[] extraTypes) 
         {
-            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(T), extraTypes);
-            return (T) serializer.Deserialize(reader); 
+            System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(TValue), extraTypes);
+            return (TValue) serializer.Deserialize(reader); 
         }
 
         public static Type[] GetExtraTypesInAssembly(Type BaseType)
