@@ -14,12 +14,7 @@ namespace DrawingExportAddin
         {
             // DateTime.Today has no time part, so all exports made on the same day get the same
             // date text, whatever the hour.
-            DateTime thisDateToday = DateTime.Today; 
-            string thisDateTodayInString;
-
-            thisDateTodayInString = GetDateTimeStringWithDelimiter(thisDateToday);
-
-            return thisDateTodayInString;
+            return GetDateTimeStringWithDelimiter(DateTime.Today);
         } 
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using SpaceClaim.Api.V14;
 using DrawingExportAddin.Resources;
 
@@ -15,18 +14,12 @@ namespace DrawingExportAddin
 
         internal override string ReturnValue(DrawingSheet _drawingSheet)
         {
-            DateTime lastPrintedValueAsDateTimeFormat;
-            string lastPrintedValueInString;
-
             // LastPrinted is nullable. A document that was never printed gives an empty string, so
             // this part of the name is empty.
             if (_drawingSheet.Document.CoreProperties.LastPrinted.HasValue)
             {
-                lastPrintedValueAsDateTimeFormat = _drawingSheet.Document.CoreProperties.LastPrinted.Value;
                 // This uses the same helper as DPDateToday, so both date parts follow one format.
-                lastPrintedValueInString = GetDateTimeStringWithDelimiter(lastPrintedValueAsDateTimeFormat);
-
-                return lastPrintedValueInString;
+                return GetDateTimeStringWithDelimiter(_drawingSheet.Document.CoreProperties.LastPrinted.Value);
             }
             else
                 return "";      

@@ -122,8 +122,7 @@ namespace DrawingExportAddin
             if (documentPropertiesSettings.Properties == null || documentPropertiesSettings.Properties.Count == 0)
                 return "dummy";
 
-            string fileName = "";
-            fileName = documentPropertiesSettings.Properties[0].ReturnValue(_drawingSheet);
+            string fileName = documentPropertiesSettings.Properties[0].ReturnValue(_drawingSheet);
 
             for (int i = 1; i < documentPropertiesSettings.Properties.Count; i++)
             {

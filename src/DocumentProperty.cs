@@ -37,22 +37,22 @@ namespace DrawingExportAddin
             switch (DocumentProperties.DocumentPropertiesSettings.DateType)
             {
                 case DateType.ddmmyy:
-                    dateFormat = "dd" + delim + "MM" + delim.ToString() + "yy";
+                    dateFormat = "dd" + delim + "MM" + delim + "yy";
                     break;
                 case DateType.ddmmyyyy:
-                    dateFormat = "dd" + delim + "MM" + delim.ToString() + "yyyy";
+                    dateFormat = "dd" + delim + "MM" + delim + "yyyy";
                     break;
                 case DateType.mmddyy:
-                    dateFormat = "MM" + delim + "dd" + delim.ToString() + "yy";
+                    dateFormat = "MM" + delim + "dd" + delim + "yy";
                     break;
                 case DateType.mmddyyyy:
-                    dateFormat = "MM" + delim + "dd" + delim.ToString() + "yyyy";
+                    dateFormat = "MM" + delim + "dd" + delim + "yyyy";
                     break;
                 case DateType.yymmdd:
-                    dateFormat = "yy" + delim + "MM" + delim.ToString() + "dd";
+                    dateFormat = "yy" + delim + "MM" + delim + "dd";
                     break;
                 case DateType.yyyymmdd:
-                    dateFormat = "yyyy" + delim + "MM" + delim.ToString() + "dd";
+                    dateFormat = "yyyy" + delim + "MM" + delim + "dd";
                     break;
             }
             string value = _dateTime.ToString(dateFormat);

@@ -17,7 +17,7 @@ namespace DrawingExportAddin
         {
             Command command = Command.Create(commandName);
             // Index 0 selects DWG until the user or the Value setter changes it.
-            command.ControlState = ComboBoxState.CreateFixed(fileTypesList, (int)0);
+            command.ControlState = ComboBoxState.CreateFixed(fileTypesList, 0);
         }
 
 

@@ -49,7 +49,6 @@ namespace DrawingExportAddin
         {
             document = Window.ActiveWindow.Document;
                 
-            saveAllDrawingCmdDlg = null;
             saveAllDrawingCmdDlg = new SaveAllDrawingCmdDlg();
                 
             saveAllDrawingCmdDlg.ShowInTaskbar = false;
